@@ -9,7 +9,7 @@ using UnityEngine;
 
 public class power_ball : MonoBehaviour {
 
-	new_skate_movement TL;
+	TouchLogic TL;
 	public GameObject slider;
 
 	//initial position of the ball for on the x axis. (values can be changed)
