@@ -71,9 +71,9 @@ namespace UnityEngine {
 			return value < min ? min : value > max ? max : value;
 		}
 
-		// How the player prints a number: at most two decimals.
+		// How the player prints a number: at most two decimals, and no minus zero.
 		internal static string Text(float value) {
-			return Math.Round(value, 2).ToString(CultureInfo.InvariantCulture);
+			return (Math.Round(value, 2) + 0.0).ToString(CultureInfo.InvariantCulture);
 		}
 	}
 

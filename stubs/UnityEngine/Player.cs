@@ -43,6 +43,7 @@ namespace UnityEngine {
 			log.Clear();
 			PlayerPrefs.ints.Clear();
 			Physics2D.ignored.Clear();
+			Physics2D.touching.Clear();
 			Random.generator = new System.Random(1);
 			Time.timeScale = 1;
 			Input.acceleration = new Vector3();
