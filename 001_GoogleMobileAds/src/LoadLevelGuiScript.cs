@@ -1,5 +1,5 @@
 /*
- * Unlocks level 1 in PlayerPrefs at start. onGui lists a centred button for each level from 1 to
+ * Unlocks level 1 in PlayerPrefs at start. OnGUI lists a centred button for each level from 1 to
  * 99 whose unlockedlevelN key is 1, and a click loads scene levelN.
  */
 using UnityEngine;
@@ -17,7 +17,7 @@ public class LoadLevelGuiScript : MonoBehaviour
 		}
 
 	
-	void onGui()
+	void OnGUI()
 		{
 		
 		GUI.skin=customSkin2;	

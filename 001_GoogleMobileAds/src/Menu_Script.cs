@@ -13,7 +13,7 @@ public class Menu_Script : MonoBehaviour {
 		CurrentMenu = "Main Menu";
 		}
 	
-	void OnGui()
+	void OnGUI()
 		{
 		if (CurrentMenu == "Main Menu") 
 			{
@@ -44,13 +44,13 @@ public class Menu_Script : MonoBehaviour {
 
 			if (GUI.Button (new Rect (10, 10, 200, 50), "START GAME"))
 			   {
-					NavGate("StartGame");
+					NavGate("START GAME");
 				}
 				
 	
 			if (GUI.Button (new Rect (10, 60, 200, 50), "QUIT GAME"))
 				{
-					NavGate("QuitGame");
+					NavGate("QUIT GAME");
 				}
 			}
 

@@ -1,6 +1,6 @@
 /*
  * Drives the touch main menu. Each frame the first touch is hit-tested against four GUITexture
- * buttons, which load the Level1, LoadLevel or Level10 scene or quit the application.
+ * buttons, which load the Level1, LoadLevel or instructions scene or quit the application.
  */
 using UnityEngine;
 using System.Collections;
@@ -35,7 +35,7 @@ public class new_main_menu : MonoBehaviour {
 			}
 			//instruction button
 			if (guiInstruction.HitTest(touch.position, Camera.main)){
-				Application.LoadLevel("Level10");
+				Application.LoadLevel("instructions");
 			}
 			//quit the application
 			if (guiQuit.HitTest(touch.position, Camera.main)){
