@@ -41,8 +41,12 @@ namespace UnityEngine {
 		internal static HashSet<int> ignored = new HashSet<int>();
 		internal static HashSet<(BoxCollider2D, BoxCollider2D)> touching = new HashSet<(BoxCollider2D, BoxCollider2D)>();
 
+		static int LayerPair(int layer1, int layer2) {
+			return System.Math.Min(layer1, layer2) * 32 + System.Math.Max(layer1, layer2);
+		}
+
 		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore) {
-			int pair = System.Math.Min(layer1, layer2) * 32 + System.Math.Max(layer1, layer2);
+			int pair = LayerPair(layer1, layer2);
 			if (ignore)
 				ignored.Add(pair);
 			else
@@ -89,8 +93,7 @@ namespace UnityEngine {
 				for (int j = i + 1; j < boxes.Count; j++) {
 					BoxCollider2D a = boxes[i], b = boxes[j];
 					bool movingA = Moving(a), movingB = Moving(b);
-					int layerA = a.gameObject.layer, layerB = b.gameObject.layer;
-					if (!movingA && !movingB || ignored.Contains(System.Math.Min(layerA, layerB) * 32 + System.Math.Max(layerA, layerB)))
+					if (!movingA && !movingB || ignored.Contains(LayerPair(a.gameObject.layer, b.gameObject.layer)))
 						continue;
 					Vector3 ca = a.transform.position, cb = b.transform.position;
 					float hax = System.Math.Abs(a.size.x * a.transform.localScale.x) / 2, hay = System.Math.Abs(a.size.y * a.transform.localScale.y) / 2;
