@@ -66,13 +66,17 @@ public class BrickBreakerTests {
 	}
 
 	[Fact]
-	public void ALostBallGoesBackOnTheBoardAndCostsALife() {
+	public void ALostBallGoesBackOnTheBoardCostsALifeAndRelaunches() {
 		Play.Start("level1");
 		Player.Command("key Space");
 		MoveBoard(10);
 		Player.Command("wait 3");
 		Assert.Contains("position (5, -6.4, 0)", Shown("Ball"));
 		Assert.Contains("kinematic", Shown("Ball"));
+		Assert.Contains("lives=2", Shown("GM"));
+		Player.Command("key Space");
+		Player.Command("wait 0.3");
+		Assert.Contains("velocity (0, 10)\n", Shown("Ball"));
 		Assert.Contains("lives=2", Shown("GM"));
 	}
 

@@ -2,7 +2,8 @@
  * Keeps the ball riding on the board until launch, then watches for its loss. A touch inside an
  * 800-pixel square centred on screen, or Space, makes the rigidbody dynamic and adds an upward
  * force once, and the active flag blocks repeat launches. If the ball falls below lowerLimit, it
- * is reset to upperLimit above the board and made kinematic again, and TakeLife is sent to GM.
+ * is reset to upperLimit above the board, made kinematic again and stopped, so a relaunch starts from
+ * rest as the first launch does, and TakeLife is sent to GM.
  * Hitting slider2 plays whiteball at a random pitch.
  */
 using UnityEngine;
@@ -62,6 +63,7 @@ public class Ball_Movement_1 : MonoBehaviour {
 				ballPosition.y=upperLimit;
 				transform.position = ballPosition;
 				rigidbody2D.isKinematic=true;
+				rigidbody2D.velocity=Vector2.zero;
 				GM.SendMessage("TakeLife");
 			}
 		}
