@@ -115,7 +115,7 @@ public static class Program {
 
 	// A power-up in the row under the bricks: on layer 12, kinematic until the ball hits it.
 	static GameObject PowerUp(string name, float x, Type script) {
-		GameObject powerUp = Box(name, x, 2, 1, 1, typeof(Rigidbody2D), script);
+		GameObject powerUp = Box(name, x, 2, 1, 1, typeof(Rigidbody2D), typeof(Renderer), script);
 		powerUp.layer = 12;
 		powerUp.rigidbody2D.isKinematic = true;
 		return powerUp;

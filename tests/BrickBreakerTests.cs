@@ -80,13 +80,14 @@ public class BrickBreakerTests {
 		Assert.Contains("lives=2", Shown("GM"));
 	}
 
-	// The board goes under the power-up, the ball hits it and the board catches it as it falls.
+	// The board goes under the power-up, the ball hits it and the board catches it as it falls; the
+	// board's size comes back when the power-up's timer runs out.
 	[Theory]
-	[InlineData("PowerUp", -8, "clip powerUp", "slider2", "scale (2, 1.8, 0)")]
-	[InlineData("Bomb", -3, "clip bomb", "slider2", "scale (0.7, 1.8, 0)")]
-	[InlineData("Life", 3, "clip life", "GM", "lives=4")]
-	[InlineData("PowerBalls", 8, "clip powerBall", "extraBall(Clone)", "extra_ball")]
-	public void EachPowerUpCaughtDoesItsWork(string powerUp, int boardFrames, string sound, string changed, string change) {
+	[InlineData("PowerUp", -8, "clip powerUp", "slider2", "scale (2, 1.8, 0)", "scale (1.5, 1.8, 0)")]
+	[InlineData("Bomb", -3, "clip bomb", "slider2", "scale (0.7, 1.8, 0)", "scale (1.5, 1.8, 0)")]
+	[InlineData("Life", 3, "clip life", "GM", "lives=4", "lives=4")]
+	[InlineData("PowerBalls", 8, "clip powerBall", "extraBall(Clone)", "extra_ball", "extra_ball")]
+	public void EachPowerUpCaughtDoesItsWork(string powerUp, int boardFrames, string sound, string changed, string change, string after) {
 		Play.Start("level1");
 		MoveBoard(boardFrames);
 		Player.Command("key Space");
@@ -94,8 +95,10 @@ public class BrickBreakerTests {
 		Assert.Contains("velocity (0, -", Shown(powerUp));
 		Assert.DoesNotContain("kinematic", Shown(powerUp));
 		Assert.Contains(sound, Player.Command("wait 1.5"));
-		Assert.Equal("", Shown(powerUp));
 		Assert.Contains(change, Shown(changed));
+		Player.Command("wait 3");
+		Assert.Equal("", Shown(powerUp));
+		Assert.Contains(after, Shown(changed));
 	}
 
 	[Fact]

@@ -67,62 +67,62 @@ public class TouchLogic : MonoBehaviour {
 						if (-2.6f <= english && english <= -1.8f) 
 							{
 										other.collider.rigidbody2D.AddForce (transform.right * english*400);
-										// Overwrites the ball's velocity with the board's
-										// direction reversed at speed 9; the outer bands use 9 and
-										// the inner ones 12.
-										other.collider.rigidbody2D.velocity = rigidbody2D.velocity.normalized * -9f;
+										// Sends the ball straight up at speed 9, whatever the
+										// board's own velocity; the outer bands use 9 and the
+										// inner ones 12, and the push gives the sideways part.
+										other.collider.rigidbody2D.velocity = Vector2.up * 9f;
 							}
-						if (-1.73f <= english && english <= -1.2f) 
+						if (-1.8f < english && english <= -1.2f) 
 							{
 										other.collider.rigidbody2D.AddForce (transform.right * english*350);
-										other.collider.rigidbody2D.velocity = rigidbody2D.velocity.normalized * -9f;
+										other.collider.rigidbody2D.velocity = Vector2.up * 9f;
 							}
 						if (-1.2f < english && english <= -0.8f) 
 							{
 										other.collider.rigidbody2D.AddForce (transform.right * english*300);
-										other.collider.rigidbody2D.velocity = rigidbody2D.velocity.normalized * -9f;
+										other.collider.rigidbody2D.velocity = Vector2.up * 9f;
 							}
 						if (-0.8f < english && english <= -0.4f) 
 							{
 										other.collider.rigidbody2D.AddForce (transform.right * english*90);
-										other.collider.rigidbody2D.velocity = rigidbody2D.velocity.normalized * -12f;
+										other.collider.rigidbody2D.velocity = Vector2.up * 12f;
 							}
 						if (-0.4f < english && english < 0) 
 							{
 										other.collider.rigidbody2D.AddForce (transform.right * english*90);
-										other.collider.rigidbody2D.velocity = rigidbody2D.velocity.normalized * -12f;
+										other.collider.rigidbody2D.velocity = Vector2.up * 12f;
 							}
 							// A dead-centre hit adds zero force, so only the speed-12 velocity
 							// change applies.
 							if (english == 0) 
 							{
 								other.collider.rigidbody2D.AddForce (transform.right * english*90);
-								other.collider.rigidbody2D.velocity = rigidbody2D.velocity.normalized * -12f;
+								other.collider.rigidbody2D.velocity = Vector2.up * 12f;
 							}
 						if (2.55f >= english && english >= 1.8f) 
 							{
 								other.collider.rigidbody2D.AddForce (transform.right * english*400);
-								other.collider.rigidbody2D.velocity = rigidbody2D.velocity.normalized * -9f;
+								other.collider.rigidbody2D.velocity = Vector2.up * 9f;
 							}
-						if (1.73f >= english && english >= 1.2f) 
+						if (1.8f > english && english >= 1.2f) 
 							{
 								other.collider.rigidbody2D.AddForce (transform.right * english*350);
-								other.collider.rigidbody2D.velocity = rigidbody2D.velocity.normalized * -9f;
+								other.collider.rigidbody2D.velocity = Vector2.up * 9f;
 							}
 						if (1.2f > english && english >= 0.8f) 
 							{
 								other.collider.rigidbody2D.AddForce (transform.right * english*300);
-								other.collider.rigidbody2D.velocity = rigidbody2D.velocity.normalized * -9f;
+								other.collider.rigidbody2D.velocity = Vector2.up * 9f;
 							}
 						if (0.8f > english && english >= 0.4f) 
 							{
 								other.collider.rigidbody2D.AddForce (transform.right * english*90);
-								other.collider.rigidbody2D.velocity = rigidbody2D.velocity.normalized * -12f;
+								other.collider.rigidbody2D.velocity = Vector2.up * 12f;
 							}
 						if (0.4f > english && english > 0) 
 							{
 								other.collider.rigidbody2D.AddForce (transform.right * english*90);
-								other.collider.rigidbody2D.velocity = rigidbody2D.velocity.normalized * -12f;
+								other.collider.rigidbody2D.velocity = Vector2.up * 12f;
 							}
 					}
 				}

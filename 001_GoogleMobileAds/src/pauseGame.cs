@@ -45,6 +45,7 @@ public class pauseGame : MonoBehaviour {
 			
 		} else if(Time.timeScale==0.0f) {
 			Time.timeScale = 1.0f;
+			paused = false;
 			pausedButtonText = "Pause";
 			guiText.enabled = false;
 			
@@ -58,14 +59,14 @@ public class pauseGame : MonoBehaviour {
 		if(audio.mute==true) {
 			
 			audio.mute=false;
-			sound_off = true;
-			sound_on = false;
+			sound_off = false;
+			sound_on = true;
 			
 		} else if(audio.mute==false) {
 			
 			audio.mute = true;
-			sound_on = true;
-			sound_off = false;
+			sound_on = false;
+			sound_off = true;
 			
 		}
 		

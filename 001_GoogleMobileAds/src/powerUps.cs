@@ -1,9 +1,9 @@
 /*
  * Enlarges the board to a 2 by 1.8 scale when this falling power-up reaches an object tagged
- * SkateBoard, then removes itself. A ball hit turns off collisions between layers 12 and 13 so the
- * power-up keeps falling. Catching it or dropping below y -12 turns them back on. Update then
- * counts myTimer down by frame time, and the resize back to 1.5 by 1.8 is tied to it reaching
- * exactly 0.
+ * SkateBoard, then hides and stops itself. A ball hit turns off collisions between layers 12 and 13
+ * so the power-up keeps falling. Catching it or dropping below y -12 turns them back on. Update then
+ * counts myTimer down by frame time, and once it runs out sizes the board back to 1.5 by 1.8 and
+ * destroys the power-up.
  */
 using UnityEngine;
 
@@ -50,8 +50,10 @@ public class powerUps : MonoBehaviour {
 			//Changes the boundaries of skateboard.
 			skateBoard.transform.localScale = new Vector3(2.0f, 1.8f, 0);
 
-			//Destroy the powerups after its collision.
-			Destroy (gameObject);
+			//Takes the powerups out of play after its collision; Update destroys it once myTimer has run out.
+			renderer.enabled = false;
+			collider2D.enabled = false;
+			rigidbody2D.isKinematic = true;
 			Physics2D.IgnoreLayerCollision(12, 13, false);
 
 			//For the myTimer to be executed.
@@ -74,14 +76,15 @@ public class powerUps : MonoBehaviour {
 			//logs the timer in the debugLog for behaviour trial.
 			Debug.Log("timer" + myTimer);
 
-			//If the timer becomes 0, the skateboard will get back to its normal boundaries after the execution of powerups. :)
-			if(myTimer==0) {
+			//If the timer runs out, the skateboard will get back to its normal boundaries after the execution of powerups. :)
+			if(myTimer<=0) {
 				
 				//normalized here. 1.5 is the EXACT length of the skate board and 1.8 is the width tho I mistakened it to height coz of 0 being in z.
 				skateBoard.transform.localScale = new Vector3(1.5f,1.8f,0);
 				
 				Debug.Log("working");
 				
+				Destroy (gameObject);
 			}
 		}
 

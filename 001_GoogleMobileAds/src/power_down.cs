@@ -1,9 +1,9 @@
 /*
  * Shrinks the board to a 0.7 by 1.8 scale when this falling power-up reaches an object tagged
- * SkateBoard, then destroys itself. A ball hit first turns off collisions between layers 12 and 13
- * so the power-up keeps falling. Catching it or dropping below y -10 turns them back on. The check
- * flag then lets Update count myTimer down from 2 seconds of frame time, and the 1.0 by 0.6 scale
- * is set only when it reaches exactly 0.
+ * SkateBoard, then hides and stops itself. A ball hit first turns off collisions between layers 12
+ * and 13 so the power-up keeps falling. Catching it or dropping below y -10 turns them back on. The
+ * check flag then lets Update count myTimer down from 2 seconds of frame time, and once it runs out
+ * the board gets back its normal 1.5 by 1.8 scale and the power-up is destroyed.
  */
 using UnityEngine;
 
@@ -28,14 +28,15 @@ public class power_down : MonoBehaviour {
 			//logs the timer in the debugLog for behaviour trial.
 			Debug.Log("timer" + myTimer);
 			
-			//If the timer becomes 0, the skateboard will get back to its normal boundaries after the execution of powerups. :)
-			if(myTimer==0) {
+			//If the timer runs out, the skateboard will get back to its normal boundaries after the execution of powerups. :)
+			if(myTimer<=0) {
 				
-				//normalized here. 1.0f is the EXACT length of the skate board and 0.6 is the width tho I mistakened it to height coz of 0 being in z.
-				skateBoard.transform.localScale = new Vector3(1.0f,0.6f,0);
+				//normalized here. 1.5f is the EXACT length of the skate board and 1.8 is the width tho I mistakened it to height coz of 0 being in z.
+				skateBoard.transform.localScale = new Vector3(1.5f,1.8f,0);
 				
 				Debug.Log("working");
 				
+				Destroy (gameObject);
 			}
 		}
 		//destroys the powerups when outside the screen. easier way to use debug cuz it does not load physics.
@@ -83,8 +84,10 @@ public class power_down : MonoBehaviour {
 
 			Physics2D.IgnoreLayerCollision(12, 13, false);
 
-			//Destroy the powerups.
-			Destroy (gameObject);
+			//Takes the powerups out of play; Update destroys it once myTimer has run out.
+			renderer.enabled = false;
+			collider2D.enabled = false;
+			rigidbody2D.isKinematic = true;
 			
 		}
 	}

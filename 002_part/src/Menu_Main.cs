@@ -79,14 +79,14 @@ public class Menu_Main : MonoBehaviour
 		if(audio.mute)
 		{
 			audio.mute = false;
-			sound_off = true;
-			sound_on = false;
+			sound_off = false;
+			sound_on = true;
 		}
 		else if(!audio.mute)
 		{
 			audio.mute = true;
-			sound_on = true;
-			sound_off = false;
+			sound_on = false;
+			sound_off = true;
 		}
 	}
 

@@ -115,6 +115,7 @@ namespace UnityEngine {
 		public Collider2D collider2D { get { return gameObject.GetComponent<Collider2D>(); } }
 		public AudioSource audio { get { return gameObject.GetComponent<AudioSource>(); } }
 		public GUIText guiText { get { return gameObject.GetComponent<GUIText>(); } }
+		public Renderer renderer { get { return gameObject.GetComponent<Renderer>(); } }
 
 		internal virtual Component Clone(GameObject owner) {
 			Component clone = (Component)MemberwiseClone();
@@ -203,6 +204,11 @@ namespace UnityEngine {
 		public void Play() {
 			Player.Log("AudioSource.Play: clip " + (clip == null ? "none" : clip.name) + ", pitch " + Mathf.Text(pitch) + (mute ? " (muted)" : ""));
 		}
+	}
+
+	// Draws nothing here: a hidden one only keeps its flag.
+	public class Renderer : Component {
+		public bool enabled = true;
 	}
 
 	public class GUIText : Behaviour {

@@ -19,7 +19,7 @@ namespace UnityEngine {
 		}
 	}
 
-	public class Collider2D : Component {
+	public class Collider2D : Behaviour {
 	}
 
 	public class BoxCollider2D : Collider2D {
@@ -84,7 +84,7 @@ namespace UnityEngine {
 				}
 				if (body != null)
 					body.force = Vector2.zero;
-				if (o.GetComponent<BoxCollider2D>() != null)
+				if (o.GetComponent<BoxCollider2D>() != null && o.GetComponent<BoxCollider2D>().enabled)
 					boxes.Add(o.GetComponent<BoxCollider2D>());
 			}
 			HashSet<(BoxCollider2D, BoxCollider2D)> overlapping = new HashSet<(BoxCollider2D, BoxCollider2D)>();
