@@ -84,8 +84,9 @@ namespace UnityEngine {
 				}
 				if (body != null)
 					body.force = Vector2.zero;
-				if (o.GetComponent<BoxCollider2D>() != null && o.GetComponent<BoxCollider2D>().enabled)
-					boxes.Add(o.GetComponent<BoxCollider2D>());
+				BoxCollider2D box = o.GetComponent<BoxCollider2D>();
+				if (box != null && box.enabled)
+					boxes.Add(box);
 			}
 			HashSet<(BoxCollider2D, BoxCollider2D)> overlapping = new HashSet<(BoxCollider2D, BoxCollider2D)>();
 			List<(BoxCollider2D a, BoxCollider2D b, Vector2 point)> collisions = new List<(BoxCollider2D, BoxCollider2D, Vector2)>();
