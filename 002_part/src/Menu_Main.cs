@@ -92,7 +92,6 @@ public class Menu_Main : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool truthBool = true;
 		// Sound On/Off
 		GUI.skin = soundSkin;
 		if(GUI.Button(new Rect(Screen.width*0.02f,Screen.height*0.83f,Screen.width*0.11f,Screen.width*0.11f ),
@@ -120,7 +119,7 @@ public class Menu_Main : MonoBehaviour
 		// For W=1000 and H=800, the box spans x 200 to 800 and y 200 to 800. It is centered
 		// sideways, and its 0.75H height carries it exactly to the bottom edge.
 		levelCompleteScreen = new Rect((Screen.width/2) - (Screen.width*0.6f/2), Screen.height/2 - (Screen.height*0.5f/2), Screen.width*0.6f, Screen.height*0.75f);
-		if(quit==truthBool)
+		if(quit==true)
 		{
 			GUI.Box(levelCompleteScreen,"How was your BRAINY ATLAS experience?");
 			// Vertical offsets here use Screen.width. Rate It sits 0.3W from the box's left edge

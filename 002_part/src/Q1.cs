@@ -69,8 +69,6 @@ public class Q1 : MonoBehaviour
 	public virtual void OnGUI() 
 	{
 		
-		bool  truthBool;
-		truthBool=true;
 		// For W=1000 and H=800, the popup is x 200 to 800 and y 200 to 760. Its button, 0.15W in
 		// and 0.17H above the box bottom, covers x 350 to 650 and y 624 to 744, centered in the
 		// box.
@@ -102,7 +100,7 @@ public class Q1 : MonoBehaviour
 		GUI.skin=customSkin3;
 		// This parses as (rightAnswer == true) & (!wrongflag), with both sides evaluated. Once
 		// wrongflag is latched, a later click on BUDAPEST shows nothing.
-		if(rightAnswer==truthBool &! wrongflag)
+		if(rightAnswer==true &! wrongflag)
 		{
 			rightflag=true;
 			GUI.Box(RectWidthRightAnswer,"CORRECT ANSWER !!");
@@ -113,7 +111,7 @@ public class Q1 : MonoBehaviour
 		}
 		// rightflag was set above in the same pass when the right answer came first, so a wrong
 		// popup never replaces a correct one.
-		if(wrongAnswer==truthBool &! rightflag)
+		if(wrongAnswer==true &! rightflag)
 		{
 			wrongflag=true;
 			GUI.Box(RectWidthRightAnswer,"WRONG ANSWER !!");

@@ -66,8 +66,6 @@ public class Q10 : MonoBehaviour
 	public virtual void OnGUI() 
 	{
 		
-		bool truthBool;
-		truthBool=true;
 		
 		// The popup is centered sideways from 0.2W to 0.8W and runs from 0.25H to 0.95H; with
 		// H=800, that is y 200 to 760.
@@ -96,7 +94,7 @@ public class Q10 : MonoBehaviour
 		GUI.skin=customSkin3;
 		// The !wrongflag operand keeps the correct popup hidden once a wrong click has been
 		// recorded. Both operands of & are always evaluated.
-		if(rightAnswer==truthBool &! wrongflag)
+		if(rightAnswer==true &! wrongflag)
 		{
 			rightflag=true;
 			GUI.Box(RectWidthRightAnswer,"CORRECT ANSWER !!");
@@ -107,7 +105,7 @@ public class Q10 : MonoBehaviour
 		}
 		// Blocked by rightflag, so once Madrid has been chosen, later wrong clicks only set
 		// wrongAnswer and change nothing on screen.
-		if(wrongAnswer==truthBool &! rightflag)
+		if(wrongAnswer==true &! rightflag)
 		{
 			wrongflag=true;
 			GUI.Box(RectWidthRightAnswer,"WRONG ANSWER !!");

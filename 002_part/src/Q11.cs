@@ -64,8 +64,6 @@ public class Q11 : MonoBehaviour
 	public virtual void OnGUI() 
 	{
 		
-		bool truthBool;
-		truthBool=true;
 		
 		// The popup is 0.6W wide starting at 0.2W, and 0.7H tall starting at 0.25H. For H=1400, it
 		// runs from y 350 to 1330.
@@ -95,7 +93,7 @@ public class Q11 : MonoBehaviour
 		GUI.skin=customSkin3;
 		// Evaluates as (rightAnswer == true) & (!wrongflag). A wrong first choice therefore hides
 		// the correct popup for the rest of this scene.
-		if(rightAnswer==truthBool &! wrongflag)
+		if(rightAnswer==true &! wrongflag)
 		{
 			rightflag=true;
 			GUI.Box(RectWidthRightAnswer,"CORRECT ANSWER !!");
@@ -104,7 +102,7 @@ public class Q11 : MonoBehaviour
 				Application.LoadLevel("Level12");
 			}
 		}
-		if(wrongAnswer==truthBool &! rightflag)
+		if(wrongAnswer==true &! rightflag)
 		{
 			// Set on the first pass that draws this popup, and it blocks the correct branch from
 			// then on.

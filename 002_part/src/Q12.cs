@@ -65,8 +65,6 @@ public class Q12 : MonoBehaviour
 	public virtual void OnGUI() 
 	{
 		
-		bool truthBool;
-		truthBool=true;
 		
 		// The popup is centered at x 0.2W to 0.8W and spans y 0.25H to 0.95H. Its button sits
 		// 0.78H down and is 0.15H tall.
@@ -96,7 +94,7 @@ public class Q12 : MonoBehaviour
 		GUI.skin=customSkin3;
 		// & evaluates both sides. The correct popup needs rightAnswer true and no wrong answer
 		// latched first.
-		if(rightAnswer==truthBool &! wrongflag)
+		if(rightAnswer==true &! wrongflag)
 		{
 			rightflag=true;
 			GUI.Box(RectWidthRightAnswer,"CORRECT ANSWER !!");
@@ -107,7 +105,7 @@ public class Q12 : MonoBehaviour
 		}
 		// rightflag may have been set a few lines earlier in this same pass, which keeps the wrong
 		// popup from drawing over the correct one.
-		if(wrongAnswer==truthBool &! rightflag)
+		if(wrongAnswer==true &! rightflag)
 		{
 			wrongflag=true;
 			GUI.Box(RectWidthRightAnswer,"WRONG ANSWER !!");

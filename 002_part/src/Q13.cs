@@ -65,8 +65,6 @@ public class Q13 : MonoBehaviour
 	public virtual void OnGUI() 
 	{
 		
-		bool truthBool;
-		truthBool=true;
 		
 		// Centered horizontally at 0.2W to 0.8W, running from 0.25H to 0.95H. With H=560, that is
 		// y 140 to 532.
@@ -96,7 +94,7 @@ public class Q13 : MonoBehaviour
 		GUI.skin=customSkin3;
 		// This is (rightAnswer == true) & (!wrongflag). A wrong first answer suppresses this
 		// branch until the scene reloads.
-		if(rightAnswer==truthBool &! wrongflag)
+		if(rightAnswer==true &! wrongflag)
 		{
 			rightflag=true;
 			GUI.Box(RectWidthRightAnswer,"CORRECT ANSWER !!");
@@ -106,7 +104,7 @@ public class Q13 : MonoBehaviour
 			}
 		}
 		// Skipped when rightflag was latched first, even in the same OnGUI pass.
-		if(wrongAnswer==truthBool &! rightflag)
+		if(wrongAnswer==true &! rightflag)
 		{
 			wrongflag=true;
 			GUI.Box(RectWidthRightAnswer,"WRONG ANSWER !!");

@@ -64,8 +64,6 @@ public class Q14 : MonoBehaviour
 	public virtual void OnGUI() 
 	{
 		
-		bool truthBool;
-		truthBool=true;
 		
 		// The popup spans x 0.2W to 0.8W and y 0.25H to 0.95H. For H=840 and W=1000, that is x 200
 		// to 800 and y 210 to 798.
@@ -96,7 +94,7 @@ public class Q14 : MonoBehaviour
 		GUI.skin=customSkin3;
 		// Both sides of & are evaluated. A prior wrong answer, latched in wrongflag, keeps the
 		// correct popup hidden.
-		if(rightAnswer==truthBool &! wrongflag)
+		if(rightAnswer==true &! wrongflag)
 		{
 			rightflag=true;
 			GUI.Box(RectWidthRightAnswer,"CORRECT ANSWER !!");
@@ -106,7 +104,7 @@ public class Q14 : MonoBehaviour
 			}
 		}
 		// rightflag, set first, keeps this branch from drawing a second popup.
-		if(wrongAnswer==truthBool &! rightflag)
+		if(wrongAnswer==true &! rightflag)
 		{
 			wrongflag=true;
 			GUI.Box(RectWidthRightAnswer,"WRONG ANSWER !!");

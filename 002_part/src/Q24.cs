@@ -39,7 +39,6 @@ public class Q24 : MonoBehaviour {
 
 	public virtual void OnGUI () {
 
-		bool trueValue = true;
 		Rect W = new Rect(Screen.width/2-(Screen.width*0.6f/2), Screen.height/2-(Screen.height*0.25f),Screen.width*0.6f, Screen.height*0.7f);
 	GUI.skin=customSkin1;
 		GUI.Box(new Rect(0,0,topBannerW,topBannerH),exampleVar1);
@@ -57,14 +56,14 @@ public class Q24 : MonoBehaviour {
 			wrongAnswer = true;
 		
 		GUI.skin=customSkin3; 
-		if (rightAnswer ==  trueValue && wrongflag == false)
+		if (rightAnswer == true && wrongflag == false)
 		{
 			rightflag = true;
 			GUI.Box(W,"CORRECT ANSWER !!");
 			if(GUI.Button(new Rect(W.x+Screen.width*0.15f,W.y+(W.height - Screen.height*0.17f),Screen.width*0.3f,Screen.height*0.15f),"Next Level"))
 				Application.LoadLevel("Level25");
 		}
-		if (wrongAnswer ==  trueValue && rightflag == false)
+		if (wrongAnswer == true && rightflag == false)
 		{
 			wrongflag = true;
 			GUI.Box(W,"WRONG ANSWER !!");

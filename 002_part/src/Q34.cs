@@ -52,7 +52,6 @@ public class Q34 : MonoBehaviour {
 	
 	void OnGUI () {
 		
-		bool trudat=true;
 		//This is the centerscreen box that appears when an answer is chosen
 		Rect centralBox = new Rect (Screen.width/2-Screen.width*0.6f/2,Screen.height/2-Screen.height*0.25f,Screen.width*0.6f,Screen.height*0.7f);
 		
@@ -79,7 +78,7 @@ public class Q34 : MonoBehaviour {
 	 
 		 GUI.skin = customSkin3;
 		// Text that appears after the right answer is chosen
-		if(rightAnswer == trudat && wrongflag == false) {
+		if(rightAnswer == true && wrongflag == false) {
             rightflag = true; 
 			GUI.Box(centralBox, "CORRECT ANSWER !!");
 			if(GUI.Button (new Rect(centralBox.x + Screen.width*0.15f,centralBox.y +
@@ -90,7 +89,7 @@ public class Q34 : MonoBehaviour {
 		}
 		
 		//Text that appears after the wrong answer is chosen
-		if(wrongAnswer == trudat && rightflag == false) {
+		if(wrongAnswer == true && rightflag == false) {
 			wrongflag = true;
 		   GUI.Box(centralBox, "WRONG ANSWER !!");
 			if(GUI.Button (new Rect(centralBox.x + Screen.width*0.15f,

@@ -30,7 +30,6 @@ public class Q47 : MonoBehaviour
 
 	public virtual void  OnGUI()
 	{
-		bool answer = true;
 		Rect dialog = new Rect((Screen.width / 2 - Screen.width * 0.6f / 2), (Screen.height / 2 - Screen.height * 0.25f), (Screen.width * 0.6f), (Screen.height * 0.7f));
 		GUI.skin = customSkin1;
 		GUI.Box(new Rect(0, 0, topBannerW, topBannerH), exampleVar1);
@@ -44,7 +43,7 @@ public class Q47 : MonoBehaviour
 		if(GUI.Button(new Rect(buttonSizeW / 2, buttonPos4 , buttonSizeW , buttonSizeH), "KIEV"))
 		wrongAnswer = true;	
 		GUI.skin = customSkin3;
-		if(rightAnswer == answer && wrongflag == false)
+		if(rightAnswer == true && wrongflag == false)
 		{
 			rightflag = true;
 			GUI.Box(dialog, "CORRECT ANSWER !!");
@@ -52,7 +51,7 @@ public class Q47 : MonoBehaviour
 			Application.LoadLevel("Level48");
 		}
 		
-		if(wrongAnswer == answer && rightflag == false)
+		if(wrongAnswer == true && rightflag == false)
 		{
 			wrongflag = true;
 			GUI.Box(dialog, "WRONG ANSWER !!");

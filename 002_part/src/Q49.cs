@@ -29,7 +29,6 @@ public class Q49 : MonoBehaviour
 
 	public virtual void  OnGUI()
 	{
-		bool answer = true;
 		Rect dialog = new Rect((Screen.width / 2 - Screen.width * 0.6f / 2), (Screen.height / 2 - Screen.height * 0.25f), (Screen.width * 0.6f), (Screen.height * 0.7f));
 		GUI.skin = customSkin1;
 		GUI.Box(new Rect(0, 0, topBannerW, topBannerH), exampleVar1);
@@ -43,7 +42,7 @@ public class Q49 : MonoBehaviour
 		if(GUI.Button(new Rect(buttonSizeW / 2, buttonPos4 , buttonSizeW , buttonSizeH), "SLOVAKIA"))
 		wrongAnswer = true;
 		GUI.skin = customSkin3;
-		if(rightAnswer == answer && wrongflag == false)
+		if(rightAnswer == true && wrongflag == false)
 		{
 			rightflag = true;
 			GUI.Box(dialog, "CORRECT ANSWER !!");
@@ -51,7 +50,7 @@ public class Q49 : MonoBehaviour
 			Application.LoadLevel("Level50");
 		}
 		
-		if(wrongAnswer == answer && rightflag == false)
+		if(wrongAnswer == true && rightflag == false)
 		{
 			wrongflag = true;
 			GUI.Box(dialog, "WRONG ANSWER !!");

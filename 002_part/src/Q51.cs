@@ -50,7 +50,6 @@ public class Q51 : MonoBehaviour {
 	
 	public virtual void OnGUI(){
 		
-		bool asd = true;
 		Rect center = new Rect(Screen.width/2-Screen.width*0.6f/2, Screen.height/2 - Screen.height*0.25f, Screen.width*0.6f, Screen.height*0.7f); 
 		
 		
@@ -70,7 +69,7 @@ public class Q51 : MonoBehaviour {
 		
 		GUI.skin = customSkin3; //change the skin
 		
-		if(rightAnswer == asd && wrongflag == false)
+		if(rightAnswer == true && wrongflag == false)
 		{
 			rightflag=true;
 			GUI.Box(center,"CORRECT ANSWER !!");
@@ -78,7 +77,7 @@ public class Q51 : MonoBehaviour {
 				Application.LoadLevel("congratulations");
 			}
 		}
-		if(wrongAnswer == asd && rightflag == false)
+		if(wrongAnswer == true && rightflag == false)
 		{
 			wrongflag = true;
 			GUI.Box(center,"WRONG ANSWER !!");

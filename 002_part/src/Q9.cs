@@ -49,7 +49,6 @@ public class Q9 : MonoBehaviour {
 	public virtual void OnGUI(){
 
 
-		bool asd = true;
 
 		
 
@@ -72,7 +71,7 @@ public class Q9 : MonoBehaviour {
 		
 		GUI.skin = customSkin3; //change the skin
 		
-		if(rightAnswer == asd && wrongflag == false)
+		if(rightAnswer == true && wrongflag == false)
 		{
 			rightflag=true;
 			GUI.Box(center,"CORRECT ANSWER !!");
@@ -80,7 +79,7 @@ public class Q9 : MonoBehaviour {
 				Application.LoadLevel("Level10");
 			}
 		}
-		if(wrongAnswer == asd && rightflag == false)
+		if(wrongAnswer == true && rightflag == false)
 		{
 			wrongflag = true;
 			GUI.Box(center,"WRONG ANSWER !!");
