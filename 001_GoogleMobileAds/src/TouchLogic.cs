@@ -30,7 +30,7 @@ public class TouchLogic : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		playerPosition=(Vector2)gameObject.transform.position;
+		playerPosition=gameObject.transform.position;
 	}
 	
 	// Update is called once per frame

@@ -67,7 +67,7 @@ public class Q11 : MonoBehaviour
 		
 		// The popup is 0.6W wide starting at 0.2W, and 0.7H tall starting at 0.25H. For H=1400, it
 		// runs from y 350 to 1330.
-		Rect RectWidthRightAnswer=new Rect((Screen.width/2)-(Screen.width*((float)0.6)/2),(Screen.height/2)-(Screen.height*((float)0.25)),(Screen.width*((float)0.6)),Screen.height*((float)0.7));
+		Rect RectWidthRightAnswer=new Rect((Screen.width/2)-(Screen.width*0.6f/2),(Screen.height/2)-(Screen.height*0.25f),(Screen.width*0.6f),Screen.height*0.7f);
 		GUI.skin=customSkin1;
 		
 		//QUESTION BANNER
@@ -97,7 +97,7 @@ public class Q11 : MonoBehaviour
 		{
 			rightflag=true;
 			GUI.Box(RectWidthRightAnswer,"CORRECT ANSWER !!");
-			if(GUI.Button(new Rect(RectWidthRightAnswer.x+((Screen.width*((float)0.15))),RectWidthRightAnswer.y+((RectWidthRightAnswer.height-Screen.height*((float)0.17))), Screen.width*((float)0.30), Screen.height*((float)0.15)) , "Next Level"))
+			if(GUI.Button(new Rect(RectWidthRightAnswer.x+((Screen.width*0.15f)),RectWidthRightAnswer.y+((RectWidthRightAnswer.height-Screen.height*0.17f)), Screen.width*0.30f, Screen.height*0.15f) , "Next Level"))
 			{
 				Application.LoadLevel("Level12");
 			}
@@ -108,7 +108,7 @@ public class Q11 : MonoBehaviour
 			// then on.
 			wrongflag=true;
 			GUI.Box(RectWidthRightAnswer,"WRONG ANSWER !!");
-			if(GUI.Button(new Rect(RectWidthRightAnswer.x+((Screen.width*((float)0.15))),RectWidthRightAnswer.y+((RectWidthRightAnswer.height-Screen.height*((float)0.17))), Screen.width*((float)0.30), Screen.height*((float)0.15)) , "Try Again"))
+			if(GUI.Button(new Rect(RectWidthRightAnswer.x+((Screen.width*0.15f)),RectWidthRightAnswer.y+((RectWidthRightAnswer.height-Screen.height*0.17f)), Screen.width*0.30f, Screen.height*0.15f) , "Try Again"))
 			{
 				// Reloading Level11 recreates this component with all flags false.
 				Application.LoadLevel("Level11");
