@@ -72,7 +72,7 @@ public class Q1 : MonoBehaviour
 		// For W=1000 and H=800, the popup is x 200 to 800 and y 200 to 760. Its button, 0.15W in
 		// and 0.17H above the box bottom, covers x 350 to 650 and y 624 to 744, centered in the
 		// box.
-		Rect RectWidthRightAnswer=new Rect((Screen.width/2)-(Screen.width*0.6f/2),(Screen.height/2)-(Screen.height*0.25f),(Screen.width*0.6f),Screen.height*0.7f);
+		Rect popup=new Rect((Screen.width/2)-(Screen.width*0.6f/2),(Screen.height/2)-(Screen.height*0.25f),(Screen.width*0.6f),Screen.height*0.7f);
 		
 		GUI.skin=customSkin1;
 		
@@ -103,8 +103,8 @@ public class Q1 : MonoBehaviour
 		if(rightAnswer==true &! wrongflag)
 		{
 			rightflag=true;
-			GUI.Box(RectWidthRightAnswer,"CORRECT ANSWER !!");
-			if(GUI.Button(new Rect(RectWidthRightAnswer.x+((Screen.width*0.15f)),RectWidthRightAnswer.y+((RectWidthRightAnswer.height-Screen.height*0.17f)), Screen.width*0.30f, Screen.height*0.15f) , "Next Level"))
+			GUI.Box(popup,"CORRECT ANSWER !!");
+			if(GUI.Button(new Rect(popup.x+((Screen.width*0.15f)),popup.y+((popup.height-Screen.height*0.17f)), Screen.width*0.30f, Screen.height*0.15f) , "Next Level"))
 			{
 				Application.LoadLevel("Level2");
 			}
@@ -114,8 +114,8 @@ public class Q1 : MonoBehaviour
 		if(wrongAnswer==true &! rightflag)
 		{
 			wrongflag=true;
-			GUI.Box(RectWidthRightAnswer,"WRONG ANSWER !!");
-			if(GUI.Button(new Rect(RectWidthRightAnswer.x+((Screen.width*0.15f)),RectWidthRightAnswer.y+((RectWidthRightAnswer.height-Screen.height*0.17f)), Screen.width*0.30f, Screen.height*0.15f) , "Try Again"))
+			GUI.Box(popup,"WRONG ANSWER !!");
+			if(GUI.Button(new Rect(popup.x+((Screen.width*0.15f)),popup.y+((popup.height-Screen.height*0.17f)), Screen.width*0.30f, Screen.height*0.15f) , "Try Again"))
 			{
 				// Loading the scene again creates a new instance, which clears all four flags for
 				// another try.

@@ -67,7 +67,7 @@ public class Q11 : MonoBehaviour
 		
 		// The popup is 0.6W wide starting at 0.2W, and 0.7H tall starting at 0.25H. For H=1400, it
 		// runs from y 350 to 1330.
-		Rect RectWidthRightAnswer=new Rect((Screen.width/2)-(Screen.width*0.6f/2),(Screen.height/2)-(Screen.height*0.25f),(Screen.width*0.6f),Screen.height*0.7f);
+		Rect popup=new Rect((Screen.width/2)-(Screen.width*0.6f/2),(Screen.height/2)-(Screen.height*0.25f),(Screen.width*0.6f),Screen.height*0.7f);
 		GUI.skin=customSkin1;
 		
 		//QUESTION BANNER
@@ -96,8 +96,8 @@ public class Q11 : MonoBehaviour
 		if(rightAnswer==true &! wrongflag)
 		{
 			rightflag=true;
-			GUI.Box(RectWidthRightAnswer,"CORRECT ANSWER !!");
-			if(GUI.Button(new Rect(RectWidthRightAnswer.x+((Screen.width*0.15f)),RectWidthRightAnswer.y+((RectWidthRightAnswer.height-Screen.height*0.17f)), Screen.width*0.30f, Screen.height*0.15f) , "Next Level"))
+			GUI.Box(popup,"CORRECT ANSWER !!");
+			if(GUI.Button(new Rect(popup.x+((Screen.width*0.15f)),popup.y+((popup.height-Screen.height*0.17f)), Screen.width*0.30f, Screen.height*0.15f) , "Next Level"))
 			{
 				Application.LoadLevel("Level12");
 			}
@@ -107,8 +107,8 @@ public class Q11 : MonoBehaviour
 			// Set on the first pass that draws this popup, and it blocks the correct branch from
 			// then on.
 			wrongflag=true;
-			GUI.Box(RectWidthRightAnswer,"WRONG ANSWER !!");
-			if(GUI.Button(new Rect(RectWidthRightAnswer.x+((Screen.width*0.15f)),RectWidthRightAnswer.y+((RectWidthRightAnswer.height-Screen.height*0.17f)), Screen.width*0.30f, Screen.height*0.15f) , "Try Again"))
+			GUI.Box(popup,"WRONG ANSWER !!");
+			if(GUI.Button(new Rect(popup.x+((Screen.width*0.15f)),popup.y+((popup.height-Screen.height*0.17f)), Screen.width*0.30f, Screen.height*0.15f) , "Try Again"))
 			{
 				// Reloading Level11 recreates this component with all flags false.
 				Application.LoadLevel("Level11");

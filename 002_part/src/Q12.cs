@@ -68,7 +68,7 @@ public class Q12 : MonoBehaviour
 		
 		// The popup is centered at x 0.2W to 0.8W and spans y 0.25H to 0.95H. Its button sits
 		// 0.78H down and is 0.15H tall.
-		Rect RectWidthRightAnswer=new Rect((Screen.width/2)-(Screen.width*0.6f/2),(Screen.height/2)-(Screen.height*0.25f),(Screen.width*0.6f),Screen.height*0.7f);
+		Rect popup=new Rect((Screen.width/2)-(Screen.width*0.6f/2),(Screen.height/2)-(Screen.height*0.25f),(Screen.width*0.6f),Screen.height*0.7f);
 		
 		GUI.skin=customSkin1;
 		//QUESTION BANNER
@@ -97,8 +97,8 @@ public class Q12 : MonoBehaviour
 		if(rightAnswer==true &! wrongflag)
 		{
 			rightflag=true;
-			GUI.Box(RectWidthRightAnswer,"CORRECT ANSWER !!");
-			if(GUI.Button(new Rect(RectWidthRightAnswer.x+((Screen.width*0.15f)),RectWidthRightAnswer.y+((RectWidthRightAnswer.height-Screen.height*0.17f)), Screen.width*0.30f, Screen.height*0.15f) , "Next Level"))
+			GUI.Box(popup,"CORRECT ANSWER !!");
+			if(GUI.Button(new Rect(popup.x+((Screen.width*0.15f)),popup.y+((popup.height-Screen.height*0.17f)), Screen.width*0.30f, Screen.height*0.15f) , "Next Level"))
 			{
 				Application.LoadLevel("Level13");
 			}
@@ -108,8 +108,8 @@ public class Q12 : MonoBehaviour
 		if(wrongAnswer==true &! rightflag)
 		{
 			wrongflag=true;
-			GUI.Box(RectWidthRightAnswer,"WRONG ANSWER !!");
-			if(GUI.Button(new Rect(RectWidthRightAnswer.x+((Screen.width*0.15f)),RectWidthRightAnswer.y+((RectWidthRightAnswer.height-Screen.height*0.17f)), Screen.width*0.30f, Screen.height*0.15f) , "Try Again"))
+			GUI.Box(popup,"WRONG ANSWER !!");
+			if(GUI.Button(new Rect(popup.x+((Screen.width*0.15f)),popup.y+((popup.height-Screen.height*0.17f)), Screen.width*0.30f, Screen.height*0.15f) , "Try Again"))
 			{
 				// Restarting Level12 creates a new instance, so all answer flags reset to false.
 				Application.LoadLevel("Level12");

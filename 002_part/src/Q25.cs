@@ -39,7 +39,7 @@ public class Q25 : MonoBehaviour {
 
 	public virtual void OnGUI () {
 
-		Rect W = new Rect(Screen.width/2-(Screen.width*0.6f/2), Screen.height/2-(Screen.height*0.25f),Screen.width*0.6f, Screen.height*0.7f);
+		Rect popup = new Rect(Screen.width/2-(Screen.width*0.6f/2), Screen.height/2-(Screen.height*0.25f),Screen.width*0.6f, Screen.height*0.7f);
 	GUI.skin=customSkin1;
 		GUI.Box(new Rect(0,0,topBannerW,topBannerH),exampleVar1);
 		GUI.skin=customSkin2;
@@ -59,15 +59,15 @@ public class Q25 : MonoBehaviour {
 		if (rightAnswer == true && wrongflag == false)
 		{
 			rightflag = true;
-			GUI.Box(W,"CORRECT ANSWER !!");
-			if(GUI.Button(new Rect(W.x+Screen.width*0.15f,W.y+(W.height - Screen.height*0.17f),Screen.width*0.3f,Screen.height*0.15f),"Next Level"))
+			GUI.Box(popup,"CORRECT ANSWER !!");
+			if(GUI.Button(new Rect(popup.x+Screen.width*0.15f,popup.y+(popup.height - Screen.height*0.17f),Screen.width*0.3f,Screen.height*0.15f),"Next Level"))
 				Application.LoadLevel("Level26");
 		}
 		if (wrongAnswer == true && rightflag == false)
 		{
 			wrongflag = true;
-			GUI.Box(W,"WRONG ANSWER !!");
-			if(GUI.Button(new Rect(W.x+Screen.width*0.15f,W.y+(W.height - Screen.height*0.17f),Screen.width*0.3f,Screen.height*0.15f),"Try Again"))
+			GUI.Box(popup,"WRONG ANSWER !!");
+			if(GUI.Button(new Rect(popup.x+Screen.width*0.15f,popup.y+(popup.height - Screen.height*0.17f),Screen.width*0.3f,Screen.height*0.15f),"Try Again"))
 				Application.LoadLevel("Level25");
 		}
 	}
