@@ -8,14 +8,14 @@ public class Timer : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		StartCoroutine (MyMethod ());
+		StartCoroutine (ReturnToMainMenu ());
 	}
 	
 	// Update is called once per frame
 	void Update () {
 	
 	}
-	IEnumerator MyMethod()
+	IEnumerator ReturnToMainMenu()
 	{
 		yield return new WaitForSeconds(2);
 		Application.LoadLevel ("Main Menu");

@@ -52,77 +52,77 @@ public class TouchLogic : MonoBehaviour {
 
 	void OnCollisionEnter2D (Collision2D collInfo)
 		{
-			foreach (ContactPoint2D other in collInfo.contacts) 
+			foreach (ContactPoint2D contact in collInfo.contacts) 
 				{
 					// In this callback otherCollider is this board's own collider and collider is
 					// the other body, so only contacts touching this board's collider are handled.
-					if (other.otherCollider == collider2D)
+					if (contact.otherCollider == collider2D)
 				
 					{
 						// The offset from the board centre is negative to the left. A board at x 1
 						// and a contact at 0 give -1, which falls in the -1.2 to -0.8 band: a push
 						// of -300 along the board's right axis, sending the ball left.
-						english = other.point.x - transform.position.x;
+						english = contact.point.x - transform.position.x;
 					 	Debug.Log("eng:"+ english);
 						if (-2.6f <= english && english <= -1.8f) 
 							{
-										other.collider.rigidbody2D.AddForce (transform.right * english*400);
+										contact.collider.rigidbody2D.AddForce (transform.right * english*400);
 										// Sends the ball straight up at speed 9, whatever the
 										// board's own velocity; the outer bands use 9 and the
 										// inner ones 12, and the push gives the sideways part.
-										other.collider.rigidbody2D.velocity = Vector2.up * 9f;
+										contact.collider.rigidbody2D.velocity = Vector2.up * 9f;
 							}
 						if (-1.8f < english && english <= -1.2f) 
 							{
-										other.collider.rigidbody2D.AddForce (transform.right * english*350);
-										other.collider.rigidbody2D.velocity = Vector2.up * 9f;
+										contact.collider.rigidbody2D.AddForce (transform.right * english*350);
+										contact.collider.rigidbody2D.velocity = Vector2.up * 9f;
 							}
 						if (-1.2f < english && english <= -0.8f) 
 							{
-										other.collider.rigidbody2D.AddForce (transform.right * english*300);
-										other.collider.rigidbody2D.velocity = Vector2.up * 9f;
+										contact.collider.rigidbody2D.AddForce (transform.right * english*300);
+										contact.collider.rigidbody2D.velocity = Vector2.up * 9f;
 							}
 						if (-0.8f < english && english <= -0.4f) 
 							{
-										other.collider.rigidbody2D.AddForce (transform.right * english*90);
-										other.collider.rigidbody2D.velocity = Vector2.up * 12f;
+										contact.collider.rigidbody2D.AddForce (transform.right * english*90);
+										contact.collider.rigidbody2D.velocity = Vector2.up * 12f;
 							}
 						if (-0.4f < english && english < 0) 
 							{
-										other.collider.rigidbody2D.AddForce (transform.right * english*90);
-										other.collider.rigidbody2D.velocity = Vector2.up * 12f;
+										contact.collider.rigidbody2D.AddForce (transform.right * english*90);
+										contact.collider.rigidbody2D.velocity = Vector2.up * 12f;
 							}
 							// A dead-centre hit adds zero force, so only the speed-12 velocity
 							// change applies.
 							if (english == 0) 
 							{
-								other.collider.rigidbody2D.AddForce (transform.right * english*90);
-								other.collider.rigidbody2D.velocity = Vector2.up * 12f;
+								contact.collider.rigidbody2D.AddForce (transform.right * english*90);
+								contact.collider.rigidbody2D.velocity = Vector2.up * 12f;
 							}
 						if (2.55f >= english && english >= 1.8f) 
 							{
-								other.collider.rigidbody2D.AddForce (transform.right * english*400);
-								other.collider.rigidbody2D.velocity = Vector2.up * 9f;
+								contact.collider.rigidbody2D.AddForce (transform.right * english*400);
+								contact.collider.rigidbody2D.velocity = Vector2.up * 9f;
 							}
 						if (1.8f > english && english >= 1.2f) 
 							{
-								other.collider.rigidbody2D.AddForce (transform.right * english*350);
-								other.collider.rigidbody2D.velocity = Vector2.up * 9f;
+								contact.collider.rigidbody2D.AddForce (transform.right * english*350);
+								contact.collider.rigidbody2D.velocity = Vector2.up * 9f;
 							}
 						if (1.2f > english && english >= 0.8f) 
 							{
-								other.collider.rigidbody2D.AddForce (transform.right * english*300);
-								other.collider.rigidbody2D.velocity = Vector2.up * 9f;
+								contact.collider.rigidbody2D.AddForce (transform.right * english*300);
+								contact.collider.rigidbody2D.velocity = Vector2.up * 9f;
 							}
 						if (0.8f > english && english >= 0.4f) 
 							{
-								other.collider.rigidbody2D.AddForce (transform.right * english*90);
-								other.collider.rigidbody2D.velocity = Vector2.up * 12f;
+								contact.collider.rigidbody2D.AddForce (transform.right * english*90);
+								contact.collider.rigidbody2D.velocity = Vector2.up * 12f;
 							}
 						if (0.4f > english && english > 0) 
 							{
-								other.collider.rigidbody2D.AddForce (transform.right * english*90);
-								other.collider.rigidbody2D.velocity = Vector2.up * 12f;
+								contact.collider.rigidbody2D.AddForce (transform.right * english*90);
+								contact.collider.rigidbody2D.velocity = Vector2.up * 12f;
 							}
 					}
 				}
