@@ -26,7 +26,7 @@ public class Menu_Main : MonoBehaviour
 	public GUISkin soundSkin;
 	public string urlString;
 	public bool  quit;
-	private Rect levelCompleteScreen;
+	private Rect quitDialog;
 	public bool sound_off;
 	public bool sound_on;
 	public bool textureBool;
@@ -118,15 +118,15 @@ public class Menu_Main : MonoBehaviour
 		GUI.skin = customSkin1;
 		// For W=1000 and H=800, the box spans x 200 to 800 and y 200 to 800. It is centered
 		// sideways, and its 0.75H height carries it exactly to the bottom edge.
-		levelCompleteScreen = new Rect((Screen.width/2) - (Screen.width*0.6f/2), Screen.height/2 - (Screen.height*0.5f/2), Screen.width*0.6f, Screen.height*0.75f);
+		quitDialog = new Rect((Screen.width/2) - (Screen.width*0.6f/2), Screen.height/2 - (Screen.height*0.5f/2), Screen.width*0.6f, Screen.height*0.75f);
 		if(quit==true)
 		{
-			GUI.Box(levelCompleteScreen,"How was your BRAINY ATLAS experience?");
+			GUI.Box(quitDialog,"How was your BRAINY ATLAS experience?");
 			// Vertical offsets here use Screen.width. Rate It sits 0.3W from the box's left edge
 			// and Quit Game 0.05W from it, both 0.325W below the box top.
-			if(GUI.Button(new Rect(levelCompleteScreen.x + (levelCompleteScreen.width - Screen.width*(0.3f)), levelCompleteScreen.y + Screen.width*(0.325f),Screen.width*(0.25f),Screen.height*(0.15f)), "Rate It!!"))
+			if(GUI.Button(new Rect(quitDialog.x + (quitDialog.width - Screen.width*(0.3f)), quitDialog.y + Screen.width*(0.325f),Screen.width*(0.25f),Screen.height*(0.15f)), "Rate It!!"))
 				Application.OpenURL(urlString);
-			if(GUI.Button(new Rect(levelCompleteScreen.x + Screen.width*(0.05f), levelCompleteScreen.y + Screen.width*(0.325f),Screen.width*(0.25f),Screen.height*(0.15f)), "Quit Game"))
+			if(GUI.Button(new Rect(quitDialog.x + Screen.width*(0.05f), quitDialog.y + Screen.width*(0.325f),Screen.width*(0.25f),Screen.height*(0.15f)), "Quit Game"))
 				Application.Quit();
 		}
 	}
